@@ -15,6 +15,12 @@ public readonly struct ArrayView<M, T>
         Items = items;
     }
 
+    /// <summary>
+    /// An ElementEnumerator before the first element.
+    /// </summary>
+    internal ElementEnumerator PDDIIIACBNO()
+        => new(Items, -1);
+
     public override string ToString()
     {
         return "[" + string.Join(", ", Items) + "]";
@@ -42,6 +48,7 @@ public readonly struct ArrayView<M, T>
         /// IndexOutOfRangeException.
         /// </summary>
         private readonly ref T CurrentRef => ref _items[_position];
+        internal readonly T CPPCDOCIIPN() => CurrentRef;
         readonly T IEnumerator<T>.Current => _items[_position];
         readonly object IEnumerator.Current => _items[_position];
 
@@ -87,6 +94,7 @@ public readonly struct ArrayView<M, T>
             return new ArrayView<M, T>.SequenceEnumerator(view.PDDIIIACBNO());
         }
 
+        public readonly T Current => _inner.CPPCDOCIIPN();
         readonly T IEnumerator<T>.Current => _inner.CPPCDOCIIPN();
         readonly object IEnumerator.Current => _inner.CPPCDOCIIPN();
 

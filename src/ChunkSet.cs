@@ -54,7 +54,7 @@ public readonly struct ChunkSet
         /// <summary>
         /// Returns a reference into the array, so a chunk is read without copying the element.
         /// </summary>
-        private readonly ref Chunk<object, Payload> CurrentRef => ref _chunks[_position];
+        public readonly ref Chunk<object, Payload> Current => ref _chunks[_position];
         readonly Chunk<object, Payload> IEnumerator<Chunk<object, Payload>>.Current => _chunks[_position];
         readonly object IEnumerator.Current => _chunks[_position];
 

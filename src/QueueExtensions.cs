@@ -9,27 +9,29 @@ public static class QueueExtensions
     public static EntrySequence<M> Create<M>(
         Queue<Marker<M>> queue, IndexToken<M> token)
     {
-        return default;
+        return new EntrySequence<M>(queue, token);
     }
 
     public static Queue<Marker<M>> ToQueue<M>(this in EntrySequence<M> sequence)
     {
-        return null;
+        return sequence.Queue;
     }
 
     public static string Describe<M>(this in EntrySequence<M> sequence)
     {
-        return null;
+        return "[" + string.Join(", ", sequence.Queue) + "]";
     }
 
     public static Marker<M> Peek<M>(this in EntrySequence<M> sequence)
     {
-        return default;
+        return sequence.Queue.Peek();
     }
 
     public static Marker<M> Add<M>(this ref EntrySequence<M> sequence)
     {
-        return default;
+        Marker<M> marker = sequence.Token.Next++;
+        sequence.Queue.Enqueue(marker);
+        return marker;
     }
 
     /// <summary>
@@ -38,7 +40,15 @@ public static class QueueExtensions
     public static void Rewind<M>(
         this ref EntrySequence<M> sequence, Marker<M> marker)
     {
-        
+        // Markers are queued in the rising order the token hands them out, so the ones from
+        // marker on are that marker and those queued after it.
+        for (int count = sequence.Queue.Count; count > 0; count--)
+        {
+            Marker<M> queued = sequence.Queue.Dequeue();
+            if (queued < marker)
+                sequence.Queue.Enqueue(queued);
+        }
+        sequence.Token.Next = marker;
     }
 
     /// <summary>
@@ -48,18 +58,18 @@ public static class QueueExtensions
         this in EntrySequence<M> sequence,
         Marker<M> marker)
     {
-        return default;
+        return sequence.Queue.Contains(marker);
     }
 
     public static void Flush<M>(this ref EntrySequence<M> sequence)
     {
-        
+        sequence.Queue.Clear();
     }
 
     public static EntrySequence<M>.Enumerator GetCursor<M>(
         this in EntrySequence<M> sequence)
     {
-        return default;
+        return new EntrySequence<M>.Enumerator(sequence.Queue);
     }
 
     public static MarkerPair<
@@ -67,6 +77,7 @@ public static class QueueExtensions
         EntrySequence<M>.Enumerator> GetCursorPair<M>(
         this in EntrySequence<M> sequence)
     {
-        return default;
+        return Marker<M>.PKJHFAGPFPD(sequence.Token.Next)
+            .DHPJDHCPPMD(sequence.GetCursor());
     }
 }

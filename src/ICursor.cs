@@ -1,0 +1,4 @@
+public interface ICursor
+{
+    int Index { get; }
+}

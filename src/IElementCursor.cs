@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public interface IElementCursor<T> : IEnumerator<T>
+{
+}
